@@ -38,9 +38,9 @@ namespace CYLATRO.Wawi.Amazon.FbaInventory.UI.RequestInventory
             }
         }
 
-        private void RequestFbaInventory()
+        private async void RequestFbaInventory()
         {
-            Task.Run(() => DialogContentController.RequestReports(UserId)).Wait();
+            await DialogContentController.RequestReports(UserId);
         }
     }
 }
