@@ -4,7 +4,6 @@ namespace CYLATRO.Wawi.Amazon.FbaInventory.UI.RequestInventory
     using CYLATRO.Wawi.Amazon.Contracts.FbaInventory.UI;
     using CYLATRO.Wawi.Amazon.FbaInventory.Resources;
     using CYLATRO.Wawi.Contracts.Windows.Dialog;
-    using System.Threading.Tasks;
     using System.Windows;
 
     public class RequestInventoryDialogController : DialogController<RequestInventoryController>, IRequestInventoryDialogController
