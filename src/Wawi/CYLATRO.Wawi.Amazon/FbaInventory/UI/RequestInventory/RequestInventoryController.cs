@@ -44,7 +44,6 @@ namespace CYLATRO.Wawi.Amazon.FbaInventory.UI.RequestInventory
         {
             var marketplacesToRequest = ViewModel.MarketplaceList.DataSource
                 .Select(m => m.MarketplaceToRequest)
-                .ToList()
                 .Where(m => m.ShouldBeRequested)
                 .ToList();
 
