@@ -1,6 +1,5 @@
 namespace CYLATRO.Wawi.Amazon.FbaInventory.ApplicationService
 {
-    using CYLATRO.Infrastructure.Modularity;
     using CYLATRO.Shared.Extensions;
     using System;
     using System.Collections.Generic;

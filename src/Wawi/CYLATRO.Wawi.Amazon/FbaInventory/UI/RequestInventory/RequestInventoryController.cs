@@ -1,6 +1,5 @@
 namespace CYLATRO.Wawi.Amazon.FbaInventory.UI.RequestInventory
 {
-    using System;
     using System.Threading.Tasks;
     using System.Windows;
     using System.Linq;
@@ -10,7 +9,6 @@ namespace CYLATRO.Wawi.Amazon.FbaInventory.UI.RequestInventory
     using CYLATRO.Wawi.Contracts.ListView;
     using CYLATRO.Wawi.Amazon.FbaInventory.ApplicationService;
     using CYLATRO.Wawi.Amazon.Client.Exceptions;
-    using CYLATRO.Wawi.Amazon.FbaInventory.Domain;
     using CYLATRO.Wawi.Amazon.FbaInventory.Resources;
 
     public class RequestInventoryController : WawiContentControllerBase<RequestInventoryViewModel>
